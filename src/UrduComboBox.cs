@@ -17,9 +17,8 @@ namespace eldeLio
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
 
-			// The collection is bound to this control, so items added here are items of the
-			// drop-down itself.
-			listItems = new ComboBox.ObjectCollection(this); 
+			// The control's own collection, so items added here are items of the drop-down itself.
+			listItems = base.Items; 
 			
 			listItems.Add("Test");
 		}
