@@ -98,9 +98,9 @@ namespace eldeLio
 				/* Ctrl-Space toggles Urdu State */
 				if(kbState == KeyboardStates.kbCtrl)
 				{
-					// Ctrl+Space flips Urdu input and sends a zero character on, so no space is
-					// inserted.
-					if((int)m.WParam == ' ')
+					// Ctrl+Space (a ' ' on Windows, a 0 under Mono) flips Urdu input and sends a
+					// zero character on, so no space is inserted.
+					if((int)m.WParam == ' ' || (int)m.WParam == 0)
 					{
 						m_bIsUrdu = !m_bIsUrdu;
 						m.WParam = IntPtr.Zero;
@@ -128,6 +128,11 @@ namespace eldeLio
                     else if(kbState == KeyboardStates.kbAltGr)
                     {
                         //do a altgr mapping here
+                        // Under Mono Ctrl+Alt+a arrives as the control character 1: look it up as its letter.
+                        if(theChar >= 1 && theChar <= 26)
+                        {
+                            theChar = (char)('a' + theChar - 1);
+                        }
                         if(UrduPhonetic.ContainsKey(theChar))
                         {
                             m.WParam = (IntPtr)(((Key)UrduPhonetic[theChar]).altgr);
@@ -156,6 +161,8 @@ namespace eldeLio
                 else if(((ModifierKeys & Keys.Control) == Keys.Control) &&((ModifierKeys & Keys.Alt) == Keys.Alt))
                 {
                     kbState = KeyboardStates.kbAltGr;
+                    // Mono takes Ctrl+Alt+a as Ctrl+A and selects all; the altgr layer needs only the WM_CHAR.
+                    return;
 				}
                 else if((ModifierKeys & Keys.Control) == Keys.Control)
                 {
@@ -189,7 +196,7 @@ namespace eldeLio
 				}
 			}
 			
-			// Every message, changed or not, still reaches the base control.
+			// Every message but a Ctrl+Alt key-down, changed or not, still reaches the base control.
 			base.WndProc(ref m);
 		}
 

@@ -159,9 +159,9 @@ namespace eldeLio
 				/* Ctrl-Space toggles Urdu State */
 				if(kbState == KeyboardStates.kbCtrl)
 				{
-					// Ctrl+Space flips Urdu input and sends a zero character on, so no space is
-					// inserted.
-					if((int)m.WParam == ' ')
+					// Ctrl+Space (a ' ' on Windows, a 0 under Mono) flips Urdu input and sends a
+					// zero character on, so no space is inserted.
+					if((int)m.WParam == ' ' || (int)m.WParam == 0)
 					{
 						m_bIsUrdu = !m_bIsUrdu;
 						m.WParam = IntPtr.Zero;
@@ -189,6 +189,11 @@ namespace eldeLio
                     else if(kbState == KeyboardStates.kbAltGr)
                     {
                         //do a altgr mapping here
+                        // Under Mono Ctrl+Alt+a arrives as the control character 1: look it up as its letter.
+                        if(theChar >= 1 && theChar <= 26)
+                        {
+                            theChar = (char)('a' + theChar - 1);
+                        }
                         if(UrduPhonetic.ContainsKey(theChar))
                         {
                             m.WParam = (IntPtr)(((Key)UrduPhonetic[theChar]).altgr);
@@ -217,6 +222,8 @@ namespace eldeLio
                 else if(((ModifierKeys & Keys.Control) == Keys.Control) &&((ModifierKeys & Keys.Alt) == Keys.Alt))
                 {
                     kbState = KeyboardStates.kbAltGr;
+                    // Mono takes Ctrl+Alt+a as Ctrl+A and selects all; the altgr layer needs only the WM_CHAR.
+                    return;
 				}
                 else if((ModifierKeys & Keys.Control) == Keys.Control)
                 {
@@ -250,7 +257,7 @@ namespace eldeLio
 				}
 			}
 			
-			// Every message, changed or not, still reaches the base text box.
+			// Every message but a Ctrl+Alt key-down, changed or not, still reaches the base text box.
 			base.WndProc(ref m);
 		}
 

@@ -54,9 +54,11 @@ namespace eldeLio.Tests
 
 		private static void Xdotool(string arguments)
 		{
+			// The messages are handled while xdotool runs: Mono reads ModifierKeys as the X events
+			// arrive, so a modifier must still be down when its key's messages are handled.
 			using(Process xdotool = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }))
 			{
-				xdotool.WaitForExit();
+				Pump(() => xdotool.HasExited, 30000);
 			}
 		}
 
@@ -83,7 +85,19 @@ namespace eldeLio.Tests
 				shown.Send("type salam", "\u0633\u0627\u0644\u0627\u0645");
 				// '`' has no entry in the table, so it passes through.
 				shown.Send("type `", "\u0633\u0627\u0644\u0627\u0645`");
-				shown.Send("key shift+a", "\u0633\u0627\u0644\u0627\u0645`\u0622");
+				shown.Send("keydown shift sleep 0.3 key a sleep 0.3 keyup shift", "\u0633\u0627\u0644\u0627\u0645`\u0622");
+			}
+		}
+
+		[Theory, MemberData(nameof(Controls))]
+		public void CtrlSpaceTogglesUrduAndCtrlAltPicksTheAltGrLayer(Type control)
+		{
+			using(ShownControl shown = new ShownControl((TextBoxBase)Activator.CreateInstance(control)))
+			{
+				shown.Send("type ab", "\u0627\u0628");
+				shown.Send("keydown ctrl sleep 0.3 key space sleep 0.3 keyup ctrl type ab", "\u0627\u0628ab");
+				shown.Send("keydown ctrl sleep 0.3 key space sleep 0.3 keyup ctrl type ab", "\u0627\u0628ab\u0627\u0628");
+				shown.Send("keydown ctrl+alt sleep 0.3 key a sleep 0.3 keyup ctrl+alt", "\u0627\u0628ab\u0627\u0628\u0623");
 			}
 		}
 	}
