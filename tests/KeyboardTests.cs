@@ -26,14 +26,11 @@ namespace eldeLio.Tests
 			m_form.Controls.Add(m_box);
 			m_form.Show();
 			Pump(() => m_box.Visible && m_box.IsHandleCreated, 2000);
-			// The form takes the focus for its only control, but X gives the keyboard to the window
-			// only once it is clicked.
-			for(int i = 0; i == 0 || (i < 10 && !m_box.Focused); i++)
-			{
-				Point centre = m_box.PointToScreen(new Point(m_box.Width / 2, m_box.Height / 2));
-				Xdotool("mousemove " + centre.X + " " + centre.Y + " click 1");
-				Pump(() => m_box.Focused, 500);
-			}
+			// The form gives its only control the focus, but X gives the window the keyboard only
+			// once it is clicked.
+			Point centre = m_box.PointToScreen(new Point(m_box.Width / 2, m_box.Height / 2));
+			Xdotool("mousemove " + centre.X + " " + centre.Y + " click 1");
+			Pump(() => m_box.Focused, 2000);
 			Assert.True(m_box.Focused, "the control never took the focus");
 			// Keys sent before the focus has settled are lost.
 			Pump(() => false, 300);
