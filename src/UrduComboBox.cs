@@ -19,8 +19,6 @@ namespace eldeLio
 
 			// The control's own collection, so items added here are items of the drop-down itself.
 			listItems = base.Items; 
-			
-			listItems.Add("Test");
 		}
 
 		/// <summary> 

@@ -13,8 +13,8 @@ namespace eldeLio.Tests
 			combo.Items.Add("\u0627");
 			combo.Items.Add("\u0628");
 
-			Assert.Equal(new object[] { "Test", "\u0627", "\u0628" }, ((ComboBox)combo).Items.Cast<object>());
-			combo.SelectedIndex = 2;
+			Assert.Equal(new object[] { "\u0627", "\u0628" }, ((ComboBox)combo).Items.Cast<object>());
+			combo.SelectedIndex = 1;
 			Assert.Equal("\u0628", combo.SelectedItem);
 		}
 	}

@@ -63,9 +63,10 @@ namespace eldeLio.Tests
 		public void ItemsEditorReplacesTheItemsWithTheLinesTypedOnOK()
 		{
 			UrduComboBox combo = new UrduComboBox();
+			combo.Items.Add("\u0633");
 			DesignerService service = new DesignerService("\u0627\r\n\r\n\u0628", DialogResult.OK);
 			Assert.Same(combo.Items, Edit(combo, "Items", combo.Items, service));
-			Assert.Equal("Test", service.Shown);
+			Assert.Equal("\u0633", service.Shown);
 			Assert.Equal(new object[] { "\u0627", "\u0628" }, combo.Items.Cast<object>());
 
 			Edit(combo, "Items", combo.Items, new DesignerService("x", DialogResult.Cancel));
