@@ -61,16 +61,16 @@ namespace eldeLio
             UrduPhonetic['y'] = new Key(0x06D2, 0x06D2);
             UrduPhonetic['z'] = new Key(0x0632, 0x0630);
 
-			UrduPhonetic['0'] = new Key('0', Convert.ToInt16(')'));
-			UrduPhonetic['1'] = new Key('1', Convert.ToInt16('!'));
-			UrduPhonetic['2'] = new Key('2', Convert.ToInt16('@'));
-			UrduPhonetic['3'] = new Key('3', Convert.ToInt16('#'));
-			UrduPhonetic['4'] = new Key('4', Convert.ToInt16('$'));
-			UrduPhonetic['5'] = new Key('5', Convert.ToInt16('%'));
-			UrduPhonetic['6'] = new Key('6', Convert.ToInt16('^'));
-			UrduPhonetic['7'] = new Key('7', Convert.ToInt16('&'));
-			UrduPhonetic['8'] = new Key('8', Convert.ToInt16('*'));
-			UrduPhonetic['9'] = new Key('9', Convert.ToInt16('('));
+			UrduPhonetic['0'] = new Key('0', ')');
+			UrduPhonetic['1'] = new Key('1', '!');
+			UrduPhonetic['2'] = new Key('2', '@');
+			UrduPhonetic['3'] = new Key('3', '#');
+			UrduPhonetic['4'] = new Key('4', '$');
+			UrduPhonetic['5'] = new Key('5', '%');
+			UrduPhonetic['6'] = new Key('6', '^');
+			UrduPhonetic['7'] = new Key('7', '&');
+			UrduPhonetic['8'] = new Key('8', '*');
+			UrduPhonetic['9'] = new Key('9', '(');
 			UrduPhonetic['='] = new Key('=', '+');
 			UrduPhonetic['-'] = new Key('-', 0x0640);
 			
